@@ -35,7 +35,6 @@ public static class Scenes {
 
 	static void PetFirst () {
 		Level ();
-		At ("Human", new Vector3 (0, 0, 0));
 		Add<ChoosePets> ("ChoosePets");
 		Add<Genral> ("Genral");
 		Stick<PlayerJoyStick> (0.18f).slider.value = 1;

@@ -37,6 +37,7 @@ public class LevelTests {
 		Assert.Equal (1, Time.timeScale);
 		Assert.False (AudioListener.pause);
 		Assert.Equal (levelAfter, Application.loadedLevel);
+		Assert.True (button != "Resum" || !Play.On ("pausepanel"));
 		Assert.Equal (button != "Resum", output.Contains ("Scene " + levelAfter + " loaded"));
 		Assert.Equal (button == "Mainmenu", output.Contains ("ConsoliAds: interstitial 0"));
 	}
@@ -60,13 +61,20 @@ public class LevelTests {
 		Assert.InRange (Timerr.timer, 48.9f, 49.1f);
 	}
 
+	// The pet-first levels take their time from the menu's level flag, the riding levels from
+	// their scene.
 	[Theory]
+	[InlineData (1, 50)]
+	[InlineData (2, 45)]
+	[InlineData (3, 35)]
+	[InlineData (4, 35)]
+	[InlineData (5, 35)]
 	[InlineData (6, 50)]
 	[InlineData (7, 45)]
 	[InlineData (8, 30)]
 	[InlineData (9, 30)]
 	[InlineData (10, 30)]
-	public void EachRidingLevelHasItsOwnTime (int level, float seconds) {
+	public void EachLevelStartsWithItsOwnTime (int level, float seconds) {
 		Play.Start ("click MainMenu Level" + level, "wait 2.1", "wait 0.1");
 		Assert.Equal (seconds, Timerr.timer);
 	}
@@ -74,9 +82,9 @@ public class LevelTests {
 	[Fact]
 	public void TimeRunningOutEndsTheLevel () {
 		Play.Start ();
-		string output = Play.Do ("click MainMenu Level8", "wait 2.1", "click Genral2 OkayButton", "wait 29");
+		Play.Do ("click MainMenu Level8", "wait 2.1", "click Genral2 OkayButton", "wait 29");
 		Assert.False (Play.On ("gameoverpanel"));
-		output = Play.Do ("wait 2");
+		string output = Play.Do ("wait 2");
 		Assert.Contains ("ConsoliAds: interstitial 3", output);
 		Assert.True (Play.On ("gameoverpanel"));
 		Assert.False (Play.On ("Unlockbtn"));
@@ -157,17 +165,6 @@ public class LevelTests {
 		Play.Do ("click ChoosePets Okbtn", "wait 27");
 		Assert.Equal (1, Time.timeScale);
 		Assert.False (Play.On ("Instructionpanel"));
-	}
-
-	[Theory]
-	[InlineData (1, 50)]
-	[InlineData (2, 45)]
-	[InlineData (3, 35)]
-	[InlineData (4, 35)]
-	[InlineData (5, 35)]
-	public void EachPetLevelFlagSetsItsTime (int level, float seconds) {
-		Play.Start ("click MainMenu Level" + level, "wait 2.1", "wait 0.1");
-		Assert.Equal (seconds, Timerr.timer);
 	}
 
 	[Fact]
