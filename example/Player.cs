@@ -29,7 +29,7 @@ public static class Player {
 			case null:
 				break;
 			case "click":
-				On (new[] { w [1] }, o => o [0].SendMessage (w [2], o [0]) ? null : "no script on " + w [1] + " has " + w [2]);
+				On (new[] { w [1], Scenes.Button (w [1], w [2]) ?? w [1] }, o => o [0].SendMessage (w [2], o [0]) ? null : "no script on " + w [1] + " has " + w [2]);
 				break;
 			case "enter":
 			case "exit":
@@ -101,8 +101,12 @@ public static class Player {
 				line += " \"" + o.GetComponent<Text> ().text + "\"";
 			if (o.GetComponent<Animation> () != null && o.GetComponent<Animation> ().playing != null)
 				line += " playing " + o.GetComponent<Animation> ().playing;
+			if (o.GetComponent<Slider> () != null)
+				line += string.Format (CultureInfo.InvariantCulture, " value {0:F2}", o.GetComponent<Slider> ().value);
 			if (o.transform.position.magnitude > 0)
 				line += " at " + o.transform.position;
+			if (!o.transform.rotation.Equals (Quaternion.identity))
+				line += " facing " + o.transform.TransformDirection (Vector3.forward);
 			Console.WriteLine (line);
 		}
 		if (File.Exists (Engine.PrefsFile))

@@ -19,6 +19,7 @@ public static class Scenes {
 		{ "timer", "Timer" },
 	};
 	static Dictionary<string, GameObject> made;
+	static Dictionary<(string, string), string> buttons;
 
 	// Scene 0 is the main menu, 1 to 5 the pet-first levels, 6 to 10 the pet-shop levels.
 	public static void Register () {
@@ -29,8 +30,14 @@ public static class Scenes {
 
 	static void Menu () {
 		made = new Dictionary<string, GameObject> ();
+		buttons = new Dictionary<(string, string), string> ();
 		Add<MainMenu> ("MainMenu");
 		Off ("ChooseBikePanel", "SelectLevel", "LoadingPanel", "ButtonSoundd", "PoliceBike", "unlockbtn", "panchsoo");
+		Buttons ("MainMenu", "Startpanel", "Playy", "RAte", "More");
+		Buttons ("MainMenu", "ChooseBikePanel", "Next", "previous", "BackTostartPanel");
+		Buttons ("MainMenu", "Playbtn", "StartGame");
+		Buttons ("MainMenu", "unlockbtn", "Unlock");
+		Buttons ("MainMenu", "SelectLevel", Enumerable.Range (1, 10).Select (level => "Level" + level).ToArray ());
 	}
 
 	static void PetFirst () {
@@ -48,6 +55,11 @@ public static class Scenes {
 		At ("RearLookAt", new Vector3 (5, 1, 8));
 		Add<RearLookAt> ("RearLookAt").target = O ("CrossBike").transform;
 		Off ("CrossBike", "PoliceBike", "BikeControls", "MainCam", "Instructionpanel");
+		Buttons ("ChoosePets", "SkipButton", "Skip");
+		Buttons ("ChoosePets", "Instructionpanel", "Okbtn");
+		Buttons ("ChoosePets", "ChosepetsControl", "Next", "Previus");
+		Buttons ("ChoosePets", "SelectBtn", "SelectAnimal");
+		Buttons ("HumanCanvas", "runButton", "runactive", "runUpactive");
 	}
 
 	static void PetShop () {
@@ -62,12 +74,16 @@ public static class Scenes {
 		Walker<AgentTraffic> ("RouteToBike", new Vector3 (0, 0, 20), new Vector3 (0, 0, 14), new Vector3 (6, 0, 10));
 		Walker<AgentTrafic2> ("RouteToGoal", new Vector3 (40, 0, 0), new Vector3 (40, 0, 6), new Vector3 (44, 0, 10));
 		Trigger<Phalidestiiii> ("Phalidestiiii");
+		Buttons ("Genral2", "instructionpanel", "OkayButton");
+		Buttons ("ChosepetsControl", "SelectBtn", "SelectAnimal");
 	}
 
 	// What every level holds: the bikes, the Human, the bike's trigger and controls, the timer,
-	// the skip button, the goal, and the panels and cages that start hidden.
+	// the skip button, the goal, the panels and cages that start hidden, and the pause and
+	// completion panels' buttons.
 	static void Level () {
 		made = new Dictionary<string, GameObject> ();
+		buttons = new Dictionary<(string, string), string> ();
 		foreach (string bike in new[] { "CrossBike", "PoliceBike" }) {
 			O (bike).tag = "Player";
 			Add<Rigidbody> (bike);
@@ -91,6 +107,22 @@ public static class Scenes {
 			"CrossBikeFishCage");
 		for (int slot = 0; slot < 8; slot++)
 			Off ("PoliceBikeAnimals" + slot, "CrossBikeAnimals" + slot);
+		foreach (string script in new[] { "Genral", "Genral2", "BikeControls", "HumanCanvas" })
+			Buttons (script, "pausepanel", "Resum");
+		foreach (string script in new[] { "Genral", "Genral2", "BikeControls" })
+			Buttons (script, "Completed", "Next");
+	}
+
+	// The object that the button calling the method on the named object sits on, in the loaded
+	// scene; null for a handler that no button of the scene holds back.
+	public static string Button (string target, string method) {
+		string on;
+		return buttons.TryGetValue ((target, method), out on) ? on : null;
+	}
+
+	static void Buttons (string target, string on, params string[] methods) {
+		foreach (string method in methods)
+			buttons [(target, method)] = O (on).name;
 	}
 
 	static GameObject O (string name) {

@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 using Xunit;
 
@@ -34,7 +35,7 @@ public class ControlTests {
 		Play.Do ("click ChoosePets SelectAnimal");
 		Assert.InRange (Moved ("touch 120 120", "wait 1"), 4.8f, 5.5f);
 		Assert.Equal (0, Facing ("Human").x);
-		Play.Do ("untouch");
+		Play.Do ("untouch", "wait 0.1");
 		Assert.Equal ("idle", Play.Clip ("Human"));
 		Play.Do ("touch 150 110", "wait 1", "untouch");
 		Assert.True (Facing ("Human").x > 0.3f);
@@ -75,6 +76,26 @@ public class ControlTests {
 		Assert.True (Vector3.Distance (before - facing * 0.25f, Play.At ("Human")) < 0.05f);
 		Play.Do ("mouse 170 160", "wait 1", "unmouse");
 		Assert.True (Vector3.Distance (facing, Facing ("Human")) > 0.3f);
+	}
+
+	[Fact]
+	public void OnAPhoneAFingerOnTheShopStickWalksTheHumanAndLiftingItStopsIt () {
+		Environment.SetEnvironmentVariable ("PLAYER_PLATFORM", "Android");
+		try {
+			Play.Start ();
+			Play.Level (6);
+			Play.Do ("click ChosepetsControl SelectAnimal", "wait 8");
+			Vector3 before = Play.At ("Human") + Facing ("Human") * 0.5f;
+			Play.Do ("touch 120 175", "wait 1");
+			Assert.InRange (Vector3.Distance (before, Play.At ("Human")), 0, 0.05f);
+			Assert.NotEqual (new Vector3 (0.15f, 0.25f, 0), Play.At ("HumanCanvas"));
+			Play.Do ("untouch");
+			Assert.Equal ("Carry", Play.Clip ("Human"));
+			Assert.Equal (new Vector3 (0.15f, 0.25f, 0), Play.At ("HumanCanvas"));
+			Assert.Equal (0, Moved ("wait 1"));
+		} finally {
+			Environment.SetEnvironmentVariable ("PLAYER_PLATFORM", null);
+		}
 	}
 
 	[Fact]

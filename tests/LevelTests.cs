@@ -9,18 +9,15 @@ public class LevelTests {
 	[InlineData ("Genral", 1, "Resum", 1)]
 	[InlineData ("Genral", 1, "Restart", 1)]
 	[InlineData ("Genral", 1, "Mainmenu", 0)]
-	[InlineData ("Genral", 1, "Next", 2)]
 	[InlineData ("HumanCanvas", 1, "Resum", 1)]
 	[InlineData ("HumanCanvas", 1, "Restart", 1)]
 	[InlineData ("HumanCanvas", 1, "Mainmenu", 0)]
 	[InlineData ("BikeControls", 1, "Resum", 1)]
 	[InlineData ("BikeControls", 1, "Restart", 1)]
 	[InlineData ("BikeControls", 1, "Mainmenu", 0)]
-	[InlineData ("BikeControls", 1, "Next", 2)]
 	[InlineData ("Genral2", 6, "Resum", 6)]
 	[InlineData ("Genral2", 6, "Restart", 6)]
 	[InlineData ("Genral2", 6, "Mainmenu", 0)]
-	[InlineData ("Genral2", 6, "Next", 7)]
 	public void PauseFreezesTimeAndAudioAndEveryOtherButtonRestoresBoth (string buttons, int level, string button, int levelAfter) {
 		Play.Start ();
 		Play.Level (level);
@@ -42,12 +39,28 @@ public class LevelTests {
 		Assert.Equal (button == "Mainmenu", output.Contains ("ConsoliAds: interstitial 0"));
 	}
 
+	[Theory]
+	[InlineData ("Genral", 1)]
+	[InlineData ("Genral2", 6)]
+	public void NextIsPressedOnTheCompletedPanelAndLoadsTheNextLevel (string buttons, int level) {
+		Play.Start ();
+		Play.Level (level);
+		Play.Mount ();
+		Assert.Contains ("refused: Completed is not shown", Play.Do ("click " + buttons + " Next"));
+		Play.DropOff ();
+		Play.Do ("enter FinalDesti Human", "click " + buttons + " Next");
+		Assert.Equal (level + 1, Application.loadedLevel);
+		Assert.Equal (1, Time.timeScale);
+		Assert.False (AudioListener.pause);
+	}
+
 	[Fact]
 	public void RidingLevelStartsFrozenOnTheMenusBikeUntilOkay () {
 		Play.Start ();
 		PlayerPrefs.SetInt ("car2", 2);
 		PlayerPrefs.SetFloat ("score", 300);
-		Play.Do ("click MainMenu Next", "click MainMenu Level6", "wait 2.1", "wait 1");
+		Play.Load (6, 2);
+		Play.Do ("wait 1");
 		Assert.Equal (6, Application.loadedLevel);
 		Assert.Equal (0, Time.timeScale);
 		Assert.True (AudioListener.pause);
@@ -75,14 +88,17 @@ public class LevelTests {
 	[InlineData (9, 30)]
 	[InlineData (10, 30)]
 	public void EachLevelStartsWithItsOwnTime (int level, float seconds) {
-		Play.Start ("click MainMenu Level" + level, "wait 2.1", "wait 0.1");
+		Play.Start ();
+		Play.Load (level);
+		Play.Do ("wait 0.1");
 		Assert.Equal (seconds, Timerr.timer);
 	}
 
 	[Fact]
 	public void TimeRunningOutEndsTheLevel () {
 		Play.Start ();
-		Play.Do ("click MainMenu Level8", "wait 2.1", "click Genral2 OkayButton", "wait 29");
+		Play.Load (8);
+		Play.Do ("click Genral2 OkayButton", "wait 29");
 		Assert.False (Play.On ("gameoverpanel"));
 		string output = Play.Do ("wait 2");
 		Assert.Contains ("ConsoliAds: interstitial 3", output);
@@ -100,7 +116,8 @@ public class LevelTests {
 		Play.Start ();
 		List<bool> skip = new List<bool> ();
 		for (int failure = 0; failure < 4; failure++) {
-			Play.Do ("click MainMenu Level8", "wait 2.1", "click Genral2 OkayButton", "wait 31");
+			Play.Load (8);
+			Play.Do ("click Genral2 OkayButton", "wait 31");
 			skip.Add (Play.On ("Unlockbtn"));
 			Play.Do ("click Genral2 Mainmenu");
 		}
@@ -112,7 +129,8 @@ public class LevelTests {
 	public void RewardedVideoSkipsToTheNextLevelAndUnlocksIt () {
 		Play.Start ();
 		PlayerPrefs.SetInt ("count", 1);
-		Play.Do ("click MainMenu Level8", "wait 2.1", "click Genral2 OkayButton", "wait 31");
+		Play.Load (8);
+		Play.Do ("click Genral2 OkayButton", "wait 31");
 		string output = Play.Do ("click Unlockbtn ShowwVideo");
 		Assert.Contains ("ConsoliAds: rewarded video 4", output);
 		Assert.Equal (9, Application.loadedLevel);
@@ -122,7 +140,9 @@ public class LevelTests {
 
 	[Fact]
 	public void RidingIntoThePetShopSwitchesToThePets () {
-		Play.Start ("click MainMenu Level6", "wait 2.1", "click Genral2 OkayButton", "wait 1", "enter PetshopTriiger CrossBike");
+		Play.Start ();
+		Play.Load (6);
+		Play.Do ("click Genral2 OkayButton", "wait 1", "enter PetshopTriiger CrossBike");
 		Assert.True (Play.On ("LoadingPanel"));
 		Assert.True (AudioListener.pause);
 		Assert.True (Play.Obj ("CrossBike").GetComponent<Rigidbody> ().isKinematic);
@@ -142,7 +162,8 @@ public class LevelTests {
 	public void PetIsPickedAfterTheIntro () {
 		Play.Start ();
 		PlayerPrefs.SetFloat ("score", 120);
-		Play.Do ("click MainMenu Level1", "wait 2.1", "wait 0.1");
+		Play.Load (1);
+		Play.Do ("wait 0.1");
 		Assert.Equal (50, Timerr.timer);
 		Assert.Equal ("120", Play.Text ("Scoring"));
 		string[] stage = { "MovieCam", "SkipButton", "Instructionpanel", "ChoosePetcam", "ChosepetsControl", "Human", "HumanCam", "HumanCanvas", "DumyCross", "DumyNormal" };
@@ -159,10 +180,13 @@ public class LevelTests {
 
 	[Fact]
 	public void SkipEndsTheIntroForGood () {
-		Play.Start ("click MainMenu Level1", "wait 2.1", "wait 1", "click ChoosePets Skip");
+		Play.Start ();
+		Play.Load (1);
+		Play.Do ("wait 1", "click ChoosePets Skip");
 		Assert.Equal (0, Time.timeScale);
 		Assert.Equal (new[] { "Instructionpanel", "ChoosePetcam" }, Play.Shown ("MovieCam", "SkipButton", "Instructionpanel", "ChoosePetcam", "ChosepetsControl"));
 		Play.Do ("click ChoosePets Okbtn", "wait 27");
+		Assert.Contains ("refused: SkipButton is not shown", Play.Do ("click ChoosePets Skip"));
 		Assert.Equal (1, Time.timeScale);
 		Assert.False (Play.On ("Instructionpanel"));
 	}
@@ -205,6 +229,8 @@ public class LevelTests {
 		Assert.Equal (new[] { "Animals" + slot, pet >= 7 ? "FishCage" : "NormalCAge", key == null ? "SelectBtn" : "UnlockBtn" },
 			Play.Shown ("Animals0", "Animals1", "Animals2", "Animals3", "Animals4", "Animals5", "Animals6", "Animals7", "FishCage", "NormalCAge", "SelectBtn", "UnlockBtn"));
 		if (key != null) {
+			Assert.Contains ("refused: SelectBtn is not shown", Play.Do ("click " + browser + " SelectAnimal"));
+			Assert.False (Play.On ("Human"));
 			PlayerPrefs.SetInt (key, value);
 			Play.Do ("wait 0.1");
 			Assert.Equal (new[] { "SelectBtn" }, Play.Shown ("SelectBtn", "UnlockBtn"));
@@ -263,9 +289,9 @@ public class LevelTests {
 	public void PetRidesInItsSlotAndCageOnEitherBike (string bike, int level, int pet) {
 		Play.Start ();
 		PlayerPrefs.SetInt ("car2", 2);
-		if (bike == "PoliceBike")
-			Play.Do ("click MainMenu Next");
-		Play.Level (level);
+		foreach (int key in new[] { 2, 3, 5, 6, 7, 8 })
+			PlayerPrefs.SetInt ("level" + key + "unlock", key);
+		Play.Level (level, bike == "PoliceBike" ? 2 : 1);
 		Play.Mount (pet);
 		string[] slots = Enumerable.Range (0, 8).Select (i => bike + "Animals" + i).ToArray ();
 		Assert.Equal (new[] { bike + (pet >= 7 ? "FishCage" : "NormalCage"), bike + "Animals" + SlotOfPet [pet] },

@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -47,20 +48,30 @@ public class MenuTests {
 		Assert.Equal (new[] { "ChooseBikePanel", "PoliceBike", "Playbtn" }, Play.Shown (BikePanel));
 	}
 
-	[Theory]
-	[InlineData (499, "click MainMenu Next")]
-	[InlineData (600, "wait 0.1")]
-	public void UnlockIsRefusedBelow500PointsOrWithBike1Shown (float score, string choice) {
+	[Fact]
+	public void UnlockIsRefusedBelow500Points () {
 		Play.Start ();
-		PlayerPrefs.SetFloat ("score", score);
-		Play.Do ("click MainMenu Playy", choice, "click MainMenu Unlock");
-		Assert.Equal (score, PlayerPrefs.GetFloat ("score"));
+		PlayerPrefs.SetFloat ("score", 499);
+		Play.Do ("click MainMenu Playy", "click MainMenu Next", "click MainMenu Unlock");
+		Assert.Equal (499, PlayerPrefs.GetFloat ("score"));
 		Assert.Equal (0, PlayerPrefs.GetInt ("car2"));
 	}
 
 	[Fact]
+	public void ButtonsOfHiddenPanelsAreRefusedSoBike2WaitsToBeBought () {
+		Play.Start ();
+		PlayerPrefs.SetFloat ("score", 600);
+		string output = Play.Do ("click MainMenu Level6", "click MainMenu Next", "click MainMenu Playy", "click MainMenu Unlock",
+			"click MainMenu Next", "click MainMenu StartGame", "click MainMenu Level2", "wait 2.1");
+		Assert.Equal (new[] { "SelectLevel", "ChooseBikePanel", "unlockbtn", "Playbtn", "SelectLevel" },
+			output.Split ('\n').Where (l => l.StartsWith ("refused: ")).Select (l => l.Split (' ') [1]));
+		Assert.Equal (0, Application.loadedLevel);
+		Assert.Equal (600, PlayerPrefs.GetFloat ("score"));
+	}
+
+	[Fact]
 	public void LevelButtonShowsLoadingAndAnAdThenLoadsTheLevelAfter2Seconds () {
-		string output = Play.Start ("click MainMenu StartGame", "click MainMenu Level3");
+		string output = Play.Start ("click MainMenu Playy", "click MainMenu StartGame", "click MainMenu Level3");
 		Assert.Contains ("ConsoliAds: interstitial 1", output);
 		Assert.True (Play.On ("LoadingPanel"));
 		Assert.False (Play.On ("SelectLevel"));
@@ -72,7 +83,10 @@ public class MenuTests {
 
 	[Fact]
 	public void HighestLevelFlagSetWins () {
-		Play.Start ("click MainMenu Level4", "wait 2.1", "click Genral Mainmenu", "click MainMenu Level2", "wait 2.1");
+		Play.Start ();
+		Play.Load (4);
+		Play.Do ("click Genral Mainmenu");
+		Play.Load (2);
 		Assert.Equal (4, Application.loadedLevel);
 	}
 

@@ -18,9 +18,15 @@ static class Play {
 	static string Browser { get { return Shop ? "ChosepetsControl" : "ChoosePets"; } }
 	static string Bike { get { return MainMenu.counter == 2 ? "PoliceBike" : "CrossBike"; } }
 
+	// From the start panel, on the bike chosen there, through the level select to the loaded level.
+	public static string Load (int level, int bike = 1) {
+		return Do ([ "click MainMenu Playy", .. Enumerable.Repeat ("click MainMenu Next", bike - 1), "click MainMenu StartGame",
+			"click MainMenu Level" + level, "wait 2.1" ]);
+	}
+
 	// From the menu into the level: past the intro to the pets, or on the bike into the pet shop.
-	public static string Level (int level) {
-		return Do ([ "click MainMenu Level" + level, "wait 2.1", .. level <= 5
+	public static string Level (int level, int bike = 1) {
+		return Load (level, bike) + Do ([ .. level <= 5
 			? new[] { "click ChoosePets Skip", "click ChoosePets Okbtn" }
 			: new[] { "click Genral2 OkayButton", "enter PetshopTriiger " + Bike, "wait 2.1" } ]);
 	}
