@@ -70,7 +70,7 @@ public static class Scenes {
 		At ("crossBikeStartPoition", new Vector3 (5, 0, 12));
 		At ("Policbikestartposition", new Vector3 (7, 0, 12));
 		Add<ChoosePetsss> ("ChosepetsControl");
-		Stick<PlayerJoyStickMouse1> (0.25f).maxJoyDelta = 0.1f;
+		Stick<PlayerJoyStickMouse1> (0.25f);
 		Walker<AgentTraffic> ("RouteToBike", new Vector3 (0, 0, 20), new Vector3 (0, 0, 14), new Vector3 (6, 0, 10));
 		Walker<AgentTrafic2> ("RouteToGoal", new Vector3 (40, 0, 0), new Vector3 (40, 0, 6), new Vector3 (44, 0, 10));
 		Trigger<Phalidestiiii> ("Phalidestiiii");

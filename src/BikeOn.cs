@@ -76,12 +76,11 @@ public class BikeOn : MonoBehaviour {
     /// the matching cage and animal for menu choices 1 and 2.
     /// </summary>
     IEnumerator TranitionOver() {
-        // This runs on the same frame as the pause in OnTriggerEnter, because StartCoroutine
-        // executes up to the first yield immediately.
-        AudioListener.pause = false;
         // WaitForSeconds uses scaled time, so a zero Time.timeScale would hold the loading panel
-        // indefinitely. The bikes stay kinematic and nothing below runs until the wait ends.
+        // indefinitely. The bikes stay kinematic, the audio paused in OnTriggerEnter stays paused
+        // and nothing below runs until the wait ends.
         yield return new WaitForSeconds(3);
+        AudioListener.pause = false;
         // Physics is restored before the chosen bike is activated, so it enters the scene as a
         // normal rigidbody body.
         CrossBike.GetComponent<Rigidbody>().isKinematic = false;

@@ -88,8 +88,7 @@ public class ChoosePets : MonoBehaviour {
 	{
 		// Runs on scaled time, so a timeScale of 0 set elsewhere would delay this indefinitely.
 		yield return new WaitForSeconds(26);
-		// Time stays frozen until Okbtn runs. The pet controls are then activated further down in
-		// the same frame, while the instruction panel is still up.
+		// Time stays frozen and the pet controls stay hidden until Okbtn runs, as after Skip.
 		Time.timeScale = 0;
 
 		ChoosePetcam.SetActive(true);
@@ -101,7 +100,7 @@ public class ChoosePets : MonoBehaviour {
 		MovieCam.SetActive(false);
 		HumanCam.SetActive(false);
 		ChoosePetcam.SetActive(true);
-		ChosepetsControl.SetActive(true);
+		ChosepetsControl.SetActive(false);
 		counter = 0;
 	}
 

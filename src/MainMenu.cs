@@ -11,8 +11,8 @@ public class MainMenu : MonoBehaviour {
 	public GameObject SelectLevel;
 	public static int counter;
 	/// <summary>
-	/// Level flags are static and are never cleared here. They survive scene loads and also drive
-	/// the timer length in ChoosePets.
+	/// Level flags are static and are cleared when the menu starts. They survive scene loads and
+	/// also drive the timer length in ChoosePets.
 	/// </summary>
 	public static bool one,two,three,four,five,six,seven,eight,nine,ten;
 	public Text scoretxt;
@@ -22,6 +22,7 @@ public class MainMenu : MonoBehaviour {
 	void Start () {
 		abc = PlayerPrefs.GetFloat ("score");
 		counter = 1;
+		one = two = three = four = five = six = seven = eight = nine = ten = false;
 	
 	}
 	
@@ -108,8 +109,8 @@ public void BackTostartPanel()
 	}
 
 	/// <summary>
-	/// Waits 2 seconds of scaled time after requesting an interstitial. Every true flag triggers a
-	/// load, so the highest one set takes effect.
+	/// Waits 2 seconds of scaled time after requesting an interstitial, then loads the level whose
+	/// flag is set.
 	/// </summary>
 	IEnumerator Loadingg()
 	{

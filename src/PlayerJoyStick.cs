@@ -25,6 +25,7 @@ public class PlayerJoyStick : MonoBehaviour
 	string[] AnimationClipsIdle;
 	string[] AnimationClipsWalk;
 	int touchToWatch = -1;
+	int fingerToWatch = -1;
 	int animIndex=1;
 
 
@@ -77,8 +78,15 @@ public class PlayerJoyStick : MonoBehaviour
 
 
 
-		// The first touch over the joystick texture wins; touchToWatch is its index in this frame,
-		// not a fingerId.
+		// Indices shift when an earlier finger lifts, so touchToWatch is found again each frame
+		// from the joystick finger's fingerId; it is -1 once that finger is gone.
+		if (isJoyStickTouched) {
+			touchToWatch = -1;
+			for (int t = 0; t < Input.touchCount; t++)
+				if (Input.GetTouch (t).fingerId == fingerToWatch)
+					touchToWatch = t;
+		}
+		// The first touch over the joystick texture wins; touchToWatch is its index in this frame.
 		if (Input.touchCount > 0&&!isJoyStickTouched) 
 		{						
 			for (int t = 0; t < Input.touchCount; t++) {
@@ -86,6 +94,7 @@ public class PlayerJoyStick : MonoBehaviour
 					if (GetComponent <GUITexture> ().HitTest (Input.GetTouch (t).position)) {
 						isJoyStickTouched = true; 
 						touchToWatch = t;
+						fingerToWatch = Input.GetTouch (t).fingerId;
 
 						break;					
 
@@ -95,9 +104,9 @@ public class PlayerJoyStick : MonoBehaviour
 
 		}
 
-		else  if (Input.touchCount == 0 && isJoyStickTouched) 
+		else  if (touchToWatch == -1 && isJoyStickTouched) 
 		{
-			// A release is seen only once every touch has ended.
+			// A release is seen once the joystick finger has ended.
 			isJoyStickTouched = false;
 			joyTrans.position = joystickOrigionalpos;
 			touchToWatch = -1;

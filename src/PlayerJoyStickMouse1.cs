@@ -140,9 +140,8 @@ public class PlayerJoyStickMouse1 : MonoBehaviour {
 		else
 			isMovingBackWard = false;
 		
-		// distanceSpeed is capped at maxJoyDelta, so the branches below need maxJoyDelta above
-		// 0.08. This branch also cancels running.
-		if (distanceSpeed<0.08 || isMovingBackWard) {
+		// distanceSpeed is capped at maxJoyDelta. This branch also cancels running.
+		if (distanceSpeed<0.04 || isMovingBackWard) {
 			isrunning = false;
 			speed = -.5f;
 			print ("coming back");	

@@ -6,9 +6,12 @@ public GameObject Unlockbtn;
 	public GameObject fail;
 	// Use this for initialization
 	void Start () {
-		// Subscribed on every Start and never removed, so each loaded instance adds another
-		// handler.
+		// Subscribed on every Start and removed in OnDestroy, so only the loaded instance's
+		// handler runs.
 		ConsoliAds.onRewardedVideoAdCompletedEvent += RewardUser;
+	}
+	void OnDestroy () {
+		ConsoliAds.onRewardedVideoAdCompletedEvent -= RewardUser;
 	}
 	
 	// Update is called once per frame

@@ -170,7 +170,7 @@ public class LevelTests {
 		Assert.Equal (new[] { "MovieCam", "SkipButton", "DumyCross" }, Play.Shown (stage));
 		Play.Do ("wait 26");
 		Assert.Equal (0, Time.timeScale);
-		Assert.Equal (new[] { "Instructionpanel", "ChoosePetcam", "ChosepetsControl", "DumyCross" }, Play.Shown (stage));
+		Assert.Equal (new[] { "Instructionpanel", "ChoosePetcam", "DumyCross" }, Play.Shown (stage));
 		Play.Do ("click ChoosePets Okbtn", "click ChoosePets Next");
 		Assert.Equal (1, Time.timeScale);
 		Assert.True (Play.On ("Animals6"));

@@ -82,12 +82,13 @@ public class MenuTests {
 	}
 
 	[Fact]
-	public void HighestLevelFlagSetWins () {
+	public void ALowerLevelChosenAfterAHigherOneLoadsWithItsOwnTime () {
 		Play.Start ();
 		Play.Load (4);
 		Play.Do ("click Genral Mainmenu");
 		Play.Load (2);
-		Assert.Equal (4, Application.loadedLevel);
+		Assert.Equal (2, Application.loadedLevel);
+		Assert.Equal (45, Timerr.timer);
 	}
 
 	[Fact]
