@@ -7,12 +7,12 @@ public class Destination : MonoBehaviour {
 	public GameObject Completed;
 	public GameObject HumanCanvass;
 
-	float abc;
+	float score;
 
 	void Start () {
 		// Score is read once at start. A change to "score" made elsewhere during the level would
 		// be overwritten on completion.
-		abc = PlayerPrefs.GetFloat ("score");
+		score = PlayerPrefs.GetFloat ("score");
 	}
 
 	void Update () {
@@ -32,8 +32,8 @@ public class Destination : MonoBehaviour {
 			Time.timeScale = 0;
 			AudioListener.pause = true;
 			Completed.SetActive (true);
-			abc = abc + 100;
-			PlayerPrefs.SetFloat ("score", abc);
+			score = score + 100;
+			PlayerPrefs.SetFloat ("score", score);
 			// Scene index n stores unlock value n+1 under key "level{n+1}unlock"; nothing is
 			// written for other indexes.
 			if (Application.loadedLevel == 1) {

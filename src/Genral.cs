@@ -7,7 +7,7 @@ using UnityEngine.UI;
 public class Genral : MonoBehaviour 
 {
 	public GameObject  CrossBike,PoliceBike,DumyNormal,DumyCross,BtnAudio, pausepanel;
-	float abc;
+	float score;
 	public Text Scoring;
 
 	
@@ -15,7 +15,7 @@ public class Genral : MonoBehaviour
 	// Use this for initialization
 	void Start () 
 	{
-		abc = PlayerPrefs.GetFloat("score");
+		score = PlayerPrefs.GetFloat("score");
 		// 1 shows the cross dummy, 2 the normal one; any other value leaves both as placed in the
 		// scene.
 		if (MainMenu.counter == 1) {

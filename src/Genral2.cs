@@ -11,7 +11,7 @@ public class Genral2 : MonoBehaviour {
 	public GameObject BtnAudio;
 	public GameObject pausepanel;
 	public Text Scoring;
-	float abc;
+	float score;
 	public GameObject instructionpanel;
 	public GameObject timer;
 	public GameObject Minimap;
@@ -42,7 +42,7 @@ public class Genral2 : MonoBehaviour {
 				instructionpanel.SetActive (true);
 				Time.timeScale = 0.0f;
 				timer.SetActive (true);
-				abc = PlayerPrefs.GetFloat ("score");
+				score = PlayerPrefs.GetFloat ("score");
 		// MainMenu.counter 1 means the cross bike, 2 the police bike; any other value leaves both
 		// bikes as placed in the scene.
 		if (MainMenu.counter == 1) {
@@ -65,8 +65,8 @@ public class Genral2 : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// Reads PlayerPrefs every frame, so score changes written elsewhere show at once; abc is
-		// only read at Start.
+		// Reads PlayerPrefs every frame, so score changes written elsewhere show at once; the score
+		// field is only read at Start.
 		Scoring.text = PlayerPrefs.GetFloat ("score").ToString ();
 	}
 	public void Pausee()

@@ -16,11 +16,11 @@ public class MainMenu : MonoBehaviour {
 	/// </summary>
 	public static bool one,two,three,four,five,six,seven,eight,nine,ten;
 	public Text scoretxt;
-	float abc;
+	float score;
 	public GameObject Playbtn;
 	public GameObject unlockbtn,panchsoo;
 	void Start () {
-		abc = PlayerPrefs.GetFloat ("score");
+		score = PlayerPrefs.GetFloat ("score");
 		counter = 1;
 		one = two = three = four = five = six = seven = eight = nine = ten = false;
 	
@@ -29,8 +29,8 @@ public class MainMenu : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// Read every frame so the display reflects spending in Unlock.
-		abc = PlayerPrefs.GetFloat ("score");
-		scoretxt.text = "" + (int)abc;
+		score = PlayerPrefs.GetFloat ("score");
+		scoretxt.text = "" + (int)score;
 		// Wraps backward from 0 to bike 2; 3 wraps forward to 1.
 		if (counter == 0) {
 			counter = 2;
@@ -212,11 +212,11 @@ public void BackTostartPanel()
 	public void Unlock()
 	{ButtonSoundd.SetActive (false);
 		// Costs 500 points and applies only when bike 2 is shown. With 600 points, 100 remain.
-		if (abc >= 500f) {
+		if (score >= 500f) {
 			if (counter == 2) {
-				abc = abc - 500;
+				score = score - 500;
 				PlayerPrefs.SetInt ("car2", 2);
-				PlayerPrefs.SetFloat ("score", abc);
+				PlayerPrefs.SetFloat ("score", score);
 			}
 
 
