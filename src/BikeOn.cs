@@ -66,7 +66,7 @@ public class BikeOn : MonoBehaviour {
             // Everything after the delay lives in the coroutine. It needs this component's
             // GameObject to stay active, because deactivating the GameObject stops running
             // coroutines.
-            StartCoroutine(TranitionOver());
+            StartCoroutine(TransitionOver());
         }
     }
 
@@ -75,7 +75,7 @@ public class BikeOn : MonoBehaviour {
     /// timer, minimap and destination for every menu choice, and shows the bike, its controls and
     /// the matching cage and animal for menu choices 1 and 2.
     /// </summary>
-    IEnumerator TranitionOver() {
+    IEnumerator TransitionOver() {
         // WaitForSeconds uses scaled time, so a zero Time.timeScale would hold the loading panel
         // indefinitely. The bikes stay kinematic, the audio paused in OnTriggerEnter stays paused
         // and nothing below runs until the wait ends.

@@ -56,14 +56,14 @@ public class ChoosePets : MonoBehaviour {
 
 		// Started by name so Skip can stop it with StopCoroutine by the same string; renaming one
 		// without the other leaves the intro running.
-		StartCoroutine ("StartGAme");
+		StartCoroutine ("StartGame");
 	}
 
 	public void Skip()
 	{
 		
 		// Shows the instruction panel and freezes time; Okbtn is what sets timeScale back to 1.
-		StopCoroutine ("StartGAme");
+		StopCoroutine ("StartGame");
 		MovieCam.SetActive(false);
 		HumanCam.SetActive(false);
 		ChoosePetcam.SetActive(true);
@@ -84,7 +84,7 @@ public class ChoosePets : MonoBehaviour {
 		ChosepetsControl.SetActive(true);
 	}
 
-	IEnumerator StartGAme()
+	IEnumerator StartGame()
 	{
 		// Runs on scaled time, so a timeScale of 0 set elsewhere would delay this indefinitely.
 		yield return new WaitForSeconds(26);

@@ -112,7 +112,7 @@ public void BackTostartPanel()
 	/// Waits 2 seconds of scaled time after requesting an interstitial, then loads the level whose
 	/// flag is set.
 	/// </summary>
-	IEnumerator Loadingg()
+	IEnumerator Loading()
 	{
 		ConsoliAds.Instance.ShowInterstitial (1);
 		SelectLevel.SetActive (false);
@@ -153,60 +153,60 @@ public void BackTostartPanel()
 	{
 		one = true;
 		Loadingpanel.SetActive (true);
-		StartCoroutine (Loadingg ());
+		StartCoroutine (Loading ());
 	}
 	public void Level2()
 	{	two = true;
 		Loadingpanel.SetActive (true);
-		StartCoroutine (Loadingg ());
+		StartCoroutine (Loading ());
 	}
 	public void Level3()
 	{
 		three = true;
 		Loadingpanel.SetActive (true);
-		StartCoroutine (Loadingg ());
+		StartCoroutine (Loading ());
 	}
 	public void Level4()
 	{
 		four = true;
 		Loadingpanel.SetActive (true);
-		StartCoroutine (Loadingg ());
+		StartCoroutine (Loading ());
 	}
 	public void Level5()
 	{
 		five = true;
 		Loadingpanel.SetActive (true);
-		StartCoroutine (Loadingg ());
+		StartCoroutine (Loading ());
 	}
 	public void Level6()
 	{
 		six = true;
 		Loadingpanel.SetActive (true);
-		StartCoroutine (Loadingg ());
+		StartCoroutine (Loading ());
 	}
 	public void Level7()
 	{
 		seven = true;
 		Loadingpanel.SetActive (true);
-		StartCoroutine (Loadingg ());
+		StartCoroutine (Loading ());
 	}
 	public void Level8()
 	{
 		eight = true;
 		Loadingpanel.SetActive (true);
-		StartCoroutine (Loadingg ());
+		StartCoroutine (Loading ());
 	}
 	public void Level9()
 	{
 		nine = true;
 		Loadingpanel.SetActive (true);
-		StartCoroutine (Loadingg ());
+		StartCoroutine (Loading ());
 	}
 	public void Level10()
 	{
 		ten = true;
 		Loadingpanel.SetActive (true);
-		StartCoroutine (Loadingg ());
+		StartCoroutine (Loading ());
 	}
 
 	public void Unlock()

@@ -38,10 +38,10 @@ public class PetshopTriiger : MonoBehaviour {
 			// Resets the timer for the next stage and stops it counting until play resumes.
 			Timerr.timer = 30;
 			Genral2.timerON = false;
-			StartCoroutine("AfterTriigerrr");
+			StartCoroutine("AfterTrigger");
 		}
 	}
-	IEnumerator AfterTriigerrr()
+	IEnumerator AfterTrigger()
 	{
 		 yield return new WaitForSeconds(2.0f);
 		AudioListener.pause = false;
@@ -72,6 +72,6 @@ public class PetshopTriiger : MonoBehaviour {
 		// Disabling the trigger keeps it from firing again; it also stops this coroutine, so it
 		// must be the last step.
 		gameObject.SetActive(false);
-		StopCoroutine("AfterTriigerrr");
+		StopCoroutine("AfterTrigger");
 	}
 }

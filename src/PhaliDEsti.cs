@@ -39,11 +39,11 @@ public class PhaliDEsti : MonoBehaviour {
 			CrossBike.SetActive (false);
 			PoliceBike.SetActive (false);
 			LoadingPanel.SetActive (true);
-			StartCoroutine (zerodesti());
+			StartCoroutine (AfterTrigger());
 
 		}
 	}
-	IEnumerator zerodesti()
+	IEnumerator AfterTrigger()
 	{
 		// Scaled time, so this wait pauses if timeScale is 0.
 		yield return new WaitForSeconds (2);

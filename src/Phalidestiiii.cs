@@ -38,7 +38,7 @@ public class Phalidestiiii : MonoBehaviour {
 			CrossBike.SetActive(false);
 			PoliceBike.SetActive(false);
 			LoadingPanel.SetActive(true);
-			StartCoroutine(zerodesti());
+			StartCoroutine(AfterTrigger());
 
 		}
 	}
@@ -46,7 +46,7 @@ public class Phalidestiiii : MonoBehaviour {
 	/// After a two-second loading panel, the human is placed at MovetoPosition and switched from
 	/// AgentTraffic to AgentTrafic2 routing.
 	/// </summary>
-	IEnumerator zerodesti()
+	IEnumerator AfterTrigger()
 	{
 		yield return new WaitForSeconds(2.0f);
 		LoadingPanel.SetActive(false);

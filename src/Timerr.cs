@@ -34,13 +34,13 @@ public Text Text2;
 				AudioListener.pause = true;
 				Text.enabled = false;
 				Text2.enabled = false;
-				Resettimre ();
+				ResetTimer ();
 
 			}
 		}
 	}
 
-	void Resettimre()
+	void ResetTimer()
 	{
 		ConsoliAds.Instance.ShowInterstitial (3);
 		BikeOn.timr = false;
