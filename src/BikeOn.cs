@@ -29,7 +29,7 @@ public class BikeOn : MonoBehaviour {
     public GameObject[] PoliceBikeAnimals;
     public GameObject[] CrossBikeAnimals;
     public GameObject Minimap;
-    public static bool timr;
+    public static bool timerON;
     public GameObject HumanCam;
     public GameObject LoadingPanel;
 
@@ -90,9 +90,9 @@ public class BikeOn : MonoBehaviour {
         // active.
         HumanCam.SetActive(false);          
         Timer.SetActive(true);
-        // timr is static. It keeps its value across scene loads and is shared by every BikeOn
+        // timerON is static. It keeps its value across scene loads and is shared by every BikeOn
         // instance, so it stays true until some other code clears it.
-        timr = true;
+        timerON = true;
         // The panel is hidden only after the delay, so the object swaps below happen on the same
         // frame the panel disappears.
         LoadingPanel.SetActive(false);

@@ -25,7 +25,7 @@ public class Destination : MonoBehaviour {
 		{
 			ConsoliAds.Instance.ShowInterstitial(3);
 			HumanCanvass.SetActive (true);
-			BikeOn.timr = false;
+			BikeOn.timerON = false;
 				Genral2.timerON = false;
 			// Freezes the game. Whatever screen follows must restore timeScale and the audio
 			// pause.

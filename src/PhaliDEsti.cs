@@ -31,7 +31,7 @@ public class PhaliDEsti : MonoBehaviour {
 	{
 
 		if (col.gameObject.tag == "Player") {
-			BikeOn.timr = false;
+			BikeOn.timerON = false;
 				Genral2.timerON = false;
 			// Bodies are made kinematic while hidden and made non-kinematic again after the delay.
 			CrossBike.GetComponent<Rigidbody> ().isKinematic = true;

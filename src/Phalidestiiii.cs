@@ -31,7 +31,7 @@ public class Phalidestiiii : MonoBehaviour {
 		if(col.gameObject.tag=="Player")
 		{
 			// Both timer flags are cleared so no timer keeps running during the walk.
-			BikeOn.timr = false;
+			BikeOn.timerON = false;
 			Genral2.timerON  =false;
 			CrossBike.GetComponent<Rigidbody>().isKinematic = true;
 			PoliceBike.GetComponent<Rigidbody>().isKinematic = true;

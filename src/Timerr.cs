@@ -20,7 +20,7 @@ public Text Text2;
 	}
 	void Update () {
 		Text.text = timer.ToString("0");
-		if (BikeOn.timr || Genral2.timerON) {
+		if (BikeOn.timerON || Genral2.timerON) {
 			
 
 			// Decrements only from 0 or above. Once the value is negative, the block below runs in
@@ -43,7 +43,7 @@ public Text Text2;
 	void ResetTimer()
 	{
 		ConsoliAds.Instance.ShowInterstitial (3);
-		BikeOn.timr = false;
+		BikeOn.timerON = false;
 			Genral2.timerON = false;
 
 		// "count" cycles 0 (or absent), then 1, then 2, then back to 0. The skip button is shown

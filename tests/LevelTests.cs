@@ -265,7 +265,7 @@ public class LevelTests {
 		Assert.True (Play.On ("LoadingPanel"));
 		Play.Do ("wait 0.2");
 		Assert.False (Play.Obj ("CrossBike").GetComponent<Rigidbody> ().isKinematic);
-		Assert.True (BikeOn.timr);
+		Assert.True (BikeOn.timerON);
 		Assert.Equal (new[] { "CrossBike", "CrossBikeNormalCage", "CrossBikeAnimals3", "MainCam", "BikeControls", "Timer", "Minimap", "Destination" },
 			Play.Shown ("LoadingPanel", "CrossBike", "PoliceBike", "CrossBikeNormalCage", "CrossBikeFishCage", "CrossBikeAnimals3", "DumyCross",
 				"Human", "HumanCam", "HumanCanvas", "MainCam", "BikeControls", "Timer", "Minimap", "Destination"));
@@ -315,7 +315,7 @@ public class LevelTests {
 		Play.Level (1);
 		Play.Mount ();
 		Play.Do ("enter PhaliDEsti CrossBike");
-		Assert.False (BikeOn.timr);
+		Assert.False (BikeOn.timerON);
 		Assert.True (Play.Obj ("CrossBike").GetComponent<Rigidbody> ().isKinematic);
 		Assert.Equal (new[] { "LoadingPanel", "BikeControls" }, Play.Shown ("LoadingPanel", "CrossBike", "PoliceBike", "BikeControls"));
 		float timer = Timerr.timer;
