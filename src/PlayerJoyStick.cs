@@ -17,7 +17,7 @@ public class PlayerJoyStick : MonoBehaviour
 	public GameObject MainCamera, AttackButton;
 	public GameObject runButton;
 	bool isMovingBackWard;
-	Vector3 joystickOrigionalpos;
+	Vector3 joystickOriginalPos;
 	Vector3 joyDelta;
 	float speed = 1f;
 	public float playerSpeed = .5f;
@@ -38,7 +38,7 @@ public class PlayerJoyStick : MonoBehaviour
 	{
 		slider.interactable = false;
 		joyTrans = transform;
-		joystickOrigionalpos = transform.position;
+		joystickOriginalPos = transform.position;
 		controller = player.gameObject.GetComponent <CharacterController> ();
 		AnimationClipsIdle = new string[]{ "idle", "idle", "idle" };
 		AnimationClipsWalk = new string[]{ "Walk", "Walk Back", "Runing" };
@@ -108,7 +108,7 @@ public class PlayerJoyStick : MonoBehaviour
 		{
 			// A release is seen once the joystick finger has ended.
 			isJoyStickTouched = false;
-			joyTrans.position = joystickOrigionalpos;
+			joyTrans.position = joystickOriginalPos;
 			touchToWatch = -1;
 			runIdleAnim ();
 		}
@@ -125,7 +125,7 @@ public class PlayerJoyStick : MonoBehaviour
 
 			} else {
 				isJoyStickTouched = false;
-				joyTrans.position = joystickOrigionalpos;
+				joyTrans.position = joystickOriginalPos;
 				runIdleAnim ();
 			}
 
@@ -136,16 +136,16 @@ public class PlayerJoyStick : MonoBehaviour
 	}
 	Vector3 moveJoyStick ()
 	{
-		// Touch is scaled to 0..1 of the screen, so joystickOrigionalpos must be in the same
+		// Touch is scaled to 0..1 of the screen, so joystickOriginalPos must be in the same
 		// screen-fraction units.
 		float inputX = Input.GetTouch (touchToWatch).position.x / Screen.width;
 		float inputY = Input.GetTouch (touchToWatch).position.y / Screen.height;
 		// The knob stays within maxJoyDelta of its rest point: an offset of (0.3, 0.4) with 0.05
 		// becomes (0.03, 0.04).
-		Vector3 joyPos = Vector3.ClampMagnitude (new Vector3 ((inputX - joystickOrigionalpos.x), (inputY - joystickOrigionalpos.y), 0), maxJoyDelta) + joystickOrigionalpos;
+		Vector3 joyPos = Vector3.ClampMagnitude (new Vector3 ((inputX - joystickOriginalPos.x), (inputY - joystickOriginalPos.y), 0), maxJoyDelta) + joystickOriginalPos;
 		// z is the sideways offset and drives turning; x is the negated vertical offset.
-		joyDelta = new Vector3 (-1 * (joyPos.y - joystickOrigionalpos.y), 0, (joyPos.x - joystickOrigionalpos.x));
-		distanceSpeed = Vector3.Distance (joyPos, joystickOrigionalpos);
+		joyDelta = new Vector3 (-1 * (joyPos.y - joystickOriginalPos.y), 0, (joyPos.x - joystickOriginalPos.x));
+		distanceSpeed = Vector3.Distance (joyPos, joystickOriginalPos);
 		if (joyTrans.position.y < 0.163301f) {
 			isMovingBackWard = true;
 		} else
@@ -194,24 +194,24 @@ public class PlayerJoyStick : MonoBehaviour
 	/// Index 0 backs up with "Walk", 1 walks forward with "Walk Back", 2 plays "Runing" at double
 	/// rate only while isrunning.
 	/// </summary>
-	public void runWalkAnim(int animIndexX)
+	public void runWalkAnim(int clipIndex)
 	{ 
-		if (animIndexX == 0) {
+		if (clipIndex == 0) {
 			playerSpeed = 6f;
 			player.GetComponent <Animation> ()["Walk"].speed = 1;
-			player.GetComponent <Animation> ().Play (AnimationClipsWalk [animIndexX]);
+			player.GetComponent <Animation> ().Play (AnimationClipsWalk [clipIndex]);
 
 		} 
-		else	if (animIndexX == 1) {
+		else	if (clipIndex == 1) {
 							playerSpeed = 5f;
 							player.GetComponent <Animation> ()["Walk Back"].speed = 1;
-							player.GetComponent <Animation> ().Play (AnimationClipsWalk [animIndexX]);
+							player.GetComponent <Animation> ().Play (AnimationClipsWalk [clipIndex]);
 
 		} 
-		else	if (animIndexX == 2&&isrunning) {
+		else	if (clipIndex == 2&&isrunning) {
 						playerSpeed = 6f;
 						player.GetComponent <Animation> ()["Runing"].speed = 2;
-						player.GetComponent <Animation> ().Play (AnimationClipsWalk [animIndexX]);
+						player.GetComponent <Animation> ().Play (AnimationClipsWalk [clipIndex]);
 		}
 
 

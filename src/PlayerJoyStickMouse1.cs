@@ -12,7 +12,7 @@ public class PlayerJoyStickMouse1 : MonoBehaviour {
 	float speed = 1f;
 	public float playerSpeed =.5f;
 	public GameObject MainCamera;
-	Vector3 joystickOrigionalpos,joyDelta;
+	Vector3 joystickOriginalPos,joyDelta;
 	Transform joyTrans;
 	public float maxJoyDelta = 0.05f;
 	float distanceSpeed;
@@ -28,7 +28,7 @@ public class PlayerJoyStickMouse1 : MonoBehaviour {
 	{
 		isrunning = false;
 		joyTrans = transform;
-		joystickOrigionalpos =transform.position;
+		joystickOriginalPos =transform.position;
 		controller = player.gameObject.GetComponent <CharacterController> ();
 		AnimationClipsIdle = new string[]{ "Carry", "Carry", "Carry" };
 		AnimationClipsWalk = new string[]{ "KeepAndWalk", "KeepAndWalk", "KeepAndWalk" };
@@ -73,7 +73,7 @@ public class PlayerJoyStickMouse1 : MonoBehaviour {
 				if (Input.GetTouch (t).phase == TouchPhase.Ended) {	
 					if (Input.GetTouch (t).fingerId == fingerId) {	
 						isJoyStickTouched = false;							
-						joyTrans.position = joystickOrigionalpos;
+						joyTrans.position = joystickOriginalPos;
 						fingerId = -1;						
 						runIdleAnim ();
 					}
@@ -90,7 +90,7 @@ public class PlayerJoyStickMouse1 : MonoBehaviour {
 			
 		} else if (Input.GetMouseButtonUp (0)) {			
 			isJoyStickTouched = false;
-			joyTrans.position = joystickOrigionalpos;
+			joyTrans.position = joystickOriginalPos;
 			runIdleAnim ();
 		}
 		if (isJoyStickTouched) {
@@ -102,7 +102,7 @@ public class PlayerJoyStickMouse1 : MonoBehaviour {
 				
 			} else {
 				isJoyStickTouched = false;
-				joyTrans.position = joystickOrigionalpos;
+				joyTrans.position = joystickOriginalPos;
 				runIdleAnim ();
 			}
 		}
@@ -127,9 +127,9 @@ public class PlayerJoyStickMouse1 : MonoBehaviour {
 
 
 
-		Vector3 joyPos = Vector3.ClampMagnitude(new Vector3 ((inputX-joystickOrigionalpos.x),(inputY-joystickOrigionalpos.y), 0),maxJoyDelta)+joystickOrigionalpos;
-		joyDelta = new Vector3 (-1*(joyPos.y-joystickOrigionalpos.y), 0 ,(joyPos.x-joystickOrigionalpos.x));
-		distanceSpeed = Vector3.Distance (joyPos,joystickOrigionalpos);
+		Vector3 joyPos = Vector3.ClampMagnitude(new Vector3 ((inputX-joystickOriginalPos.x),(inputY-joystickOriginalPos.y), 0),maxJoyDelta)+joystickOriginalPos;
+		joyDelta = new Vector3 (-1*(joyPos.y-joystickOriginalPos.y), 0 ,(joyPos.x-joystickOriginalPos.x));
+		distanceSpeed = Vector3.Distance (joyPos,joystickOriginalPos);
 		// Below y 0.11 the knob counts as pulled back.
 		if(joyTrans.position.y <0.11)
 		{
@@ -178,21 +178,21 @@ public class PlayerJoyStickMouse1 : MonoBehaviour {
 	/// <summary>
 	/// Every index plays "KeepAndWalk" at double rate; index 2 plays only while isrunning.
 	/// </summary>
-	public void runWalkAnim(int animIndexX)
+	public void runWalkAnim(int clipIndex)
 	{ 
-		if (animIndexX == 0) {
+		if (clipIndex == 0) {
 			player.GetComponent <Animation> ()["KeepAndWalk"].speed = 2;
-			player.GetComponent <Animation> ().Play (AnimationClipsWalk [animIndexX]);
+			player.GetComponent <Animation> ().Play (AnimationClipsWalk [clipIndex]);
 			
 		} 
-		else	if (animIndexX == 1) {
+		else	if (clipIndex == 1) {
 			player.GetComponent <Animation> ()["KeepAndWalk"].speed = 2;
-			player.GetComponent <Animation> ().Play (AnimationClipsWalk [animIndexX]);
+			player.GetComponent <Animation> ().Play (AnimationClipsWalk [clipIndex]);
 			
 		} 
-		else	if (animIndexX == 2&&isrunning) {
+		else	if (clipIndex == 2&&isrunning) {
 			player.GetComponent <Animation> ()["KeepAndWalk"].speed = 2;
-			player.GetComponent <Animation> ().Play (AnimationClipsWalk [animIndexX]);
+			player.GetComponent <Animation> ().Play (AnimationClipsWalk [clipIndex]);
 		}
 		
 		
