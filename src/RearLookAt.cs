@@ -9,11 +9,9 @@ public class RearLookAt : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		Vector3 newPosition =this.transform.localPosition- target.localPosition;
+		Vector3 offset =this.transform.localPosition- target.localPosition;
 		// Facing is the local offset from target to this object, shifted by position.
-		Quaternion tmpRotation = Quaternion.LookRotation(newPosition +position);
-		
-		this.transform.localRotation = tmpRotation;	
+		this.transform.localRotation = Quaternion.LookRotation(offset +position);
 
 	}
 }
