@@ -3,7 +3,6 @@
 // named after the field that it fills, and an object that two scripts name is one object, also
 // where their spellings differ. With no parenting here, a script that would sit on a panel or
 // canvas sits on that panel's own object.
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -25,7 +24,7 @@ public static class Scenes {
 	public static void Register () {
 		Engine.Register (0, Menu);
 		for (int level = 1; level <= 10; level++)
-			Engine.Register (level, level <= 5 ? (Action)PetFirst : PetShop);
+			Engine.Register (level, level <= 5 ? PetFirst : PetShop);
 	}
 
 	static void Menu () {
